@@ -58,10 +58,10 @@ namespace TimeLap
             // best and average laps unless in simple view, then the lap just completed. Position
             // and name are left-aligned, the other numbers right-aligned.
             float[] columns = ViewMode
-                ? new float[] { 0.01f, 0.11f, 0.52f, 0.62f, 0.79f, 0.97f }
+                ? new float[] { 0.01f, 0.10f, 0.50f, 0.58f, 0.78f, 0.97f }
                 : new float[] { 0.01f, 0.09f, 0.33f, 0.41f, 0.55f, 0.69f, 0.83f, 0.98f };
             float lineHeight = (float)height / (EntryCount + 1);
-            float emSize = Math.Min(lineHeight * 0.75f, width / (ViewMode ? 18f : 28f));
+            float emSize = Math.Min(lineHeight * 0.75f, width / (ViewMode ? 20f : 28f));
 
             Bitmap img = new Bitmap(width, height, PixelFormat.Format32bppArgb);
             using (Graphics g = Graphics.FromImage(img))

@@ -213,6 +213,8 @@ public class Form1Tests
             {
                 Assert.Equal(640, Field<NumericUpDown>(form, "numWidth").Value);
                 Assert.True(Field<CheckBox>(form, "chkViewMode").Checked);
+                // A setting left at its default comes back as that default.
+                Assert.Equal(System.Drawing.Color.Yellow, Field<PictureBox>(form, "picColorLapTime").BackColor);
             }
         }
         finally
