@@ -611,9 +611,10 @@ namespace TimeLap
                     }
 
                     using (var ms = new MemoryStream())
+                    using (Bitmap img = raceTimeData.MakeLapImage((long)xtime, width, width))
                     {
 
-                        raceTimeData.MakeLapImage((long)xtime, width, width).Save(ms, System.Drawing.Imaging.ImageFormat.Png);
+                        img.Save(ms, System.Drawing.Imaging.ImageFormat.Png);
                         ms.WriteTo(p.StandardInput.BaseStream);
 
 
@@ -658,9 +659,10 @@ namespace TimeLap
 
 
                     using (var ms = new MemoryStream())
+                    using (Bitmap img = raceTimeData.MakeLapImage((long)xtime, width, width))
                     {
 
-                        raceTimeData.MakeLapImage((long)xtime, width, width).Save(ms, System.Drawing.Imaging.ImageFormat.Png);
+                        img.Save(ms, System.Drawing.Imaging.ImageFormat.Png);
                         ms.WriteTo(p.StandardInput.BaseStream);
 
 
@@ -671,13 +673,12 @@ namespace TimeLap
 
 
                 StreamWriter sw = p.StandardInput;
-                sw.WriteLine("q");
-                // The wait is bounded to 3 s. Closing stdin afterwards ends the piped input.
-                p.WaitForExit(3000);
-
-
-
+                // Closing stdin ends the piped input, so FFmpeg finishes the file and exits.
                 sw.Close();
+                p.WaitForExit();
+
+
+
                 p.Dispose();
 
 

@@ -5,7 +5,6 @@ using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using System.Reflection;
-using System.Threading;
 using System.Windows.Forms;
 using Tag2ARC;
 using Tag2ARC.RaceResult;
@@ -145,7 +144,12 @@ public class Form1Tests
             using (Form1 form = ShowWithRace())
             {
                 Field<NumericUpDown>(form, "numAfterTime").Value = 1;
-                Call(form, "makeRaceMovie", video, 10.0, 64);
+                Stopwatch watch = Stopwatch.StartNew();
+                Call(form, "makeRaceMovie", video, 5.0, 64);
+                // The export returns once FFmpeg has finished the file and exited, without
+                // waiting out a timeout (these frames take well under a second).
+                Assert.Empty(Process.GetProcessesByName("ffmpeg"));
+                Assert.InRange(watch.ElapsedMilliseconds, 0, 3000);
             }
         }
         finally
@@ -153,21 +157,15 @@ public class Form1Tests
             Directory.Delete(FFmpegFolder, true);
         }
 
-        // FFmpeg may still be writing when the export returns.
-        string probe = "";
-        for (int i = 0; i < 60 && !probe.Contains("nb_read_frames=340"); i++)
+        Process p = Process.Start(new ProcessStartInfo("ffprobe", "-v error -count_frames -show_entries stream=codec_name,pix_fmt,width,height,nb_read_frames -of default=nw=1 \"" + video + "\"")
         {
-            Thread.Sleep(500);
-            Process p = Process.Start(new ProcessStartInfo("ffprobe", "-v error -count_frames -show_entries stream=codec_name,pix_fmt,width,height,nb_read_frames -of default=nw=1 \"" + video + "\"")
-            {
-                UseShellExecute = false,
-                RedirectStandardOutput = true
-            });
-            probe = p.StandardOutput.ReadToEnd();
-            p.WaitForExit();
-        }
-        // 33 s of race and 1 s after it at 10 frames a second.
-        Assert.Equal("codec_name=png\nwidth=64\nheight=64\npix_fmt=rgba\nnb_read_frames=340\n", probe);
+            UseShellExecute = false,
+            RedirectStandardOutput = true
+        });
+        string probe = p.StandardOutput.ReadToEnd();
+        p.WaitForExit();
+        // 33 s of race and 1 s after it at 5 frames a second.
+        Assert.Equal("codec_name=png\nwidth=64\nheight=64\npix_fmt=rgba\nnb_read_frames=170\n", probe);
     }
 
     [Fact]
