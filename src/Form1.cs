@@ -85,6 +85,13 @@ namespace TimeLap
                         Dictionary<string, List<RaceLapData>> entryLaps;
                         RaceDataIO.Load(this.raceDataProp, out entrys, out entryLaps);
 
+                        // The list is refilled so that lstEntry_MouseDoubleClick can rebuild the
+                        // race from its items.
+                        this.lstEntry.Items.Clear();
+                        foreach (EntryData entryData in entrys)
+                        {
+                            this.lstEntry.Items.Add(entryData);
+                        }
 
                         if (string.IsNullOrEmpty(this.raceDataProp.PrintTitle) == true)
                         {
@@ -286,6 +293,11 @@ namespace TimeLap
             if (raceTimeData != null)
             {
                 raceTimeData = timelapdata.AddTimeLap(raceTimeData, entrys, entryLaps);
+                // The added entrants join the list, so that a rebuild from it keeps them.
+                foreach (EntryData entryData in entrys)
+                {
+                    this.lstEntry.Items.Add(entryData);
+                }
 
 
 

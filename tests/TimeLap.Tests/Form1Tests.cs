@@ -82,6 +82,8 @@ public class Form1Tests
 
                 Assert.Equal("Final", Field<TextBox>(form, "txtTitle").Text);
                 Assert.Equal(3, Field<RaceTimeData>(form, "raceTimeData").EntryCount);
+                // The list that the lap editor rebuilds the race from holds the loaded entrants.
+                Assert.Equal(new[] { "Alpha", "Bravo", "Charlie" }, Field<ListBox>(form, "lstEntry").Items.Cast<EntryData>().Select(d => d.Name));
             }
         }
         finally
@@ -104,6 +106,7 @@ public class Form1Tests
             RaceTimeData race = Field<RaceTimeData>(form, "raceTimeData");
             Assert.Equal(6, race.EntryCount);
             Assert.Equal(6, race.RaceTimeList.Last().EntryTimeList.Count);
+            Assert.Equal(6, Field<ListBox>(form, "lstEntry").Items.Count);
         }
     }
 
