@@ -351,7 +351,12 @@ namespace TimeLap
                     // 12.3 s.
                     long trackTime = trackBar1.Value * 10;
                     Bitmap img = raceTimeData.MakeLapImage(trackTime, pictureBox1.Width, pictureBox1.Height);
+                    Image oldImg = pictureBox1.Image;
                     pictureBox1.Image = img;
+                    if (oldImg != null)
+                    {
+                        oldImg.Dispose();
+                    }
                 }
 
             }
