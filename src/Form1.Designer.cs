@@ -19,8 +19,8 @@ namespace TimeLap
             this.menuStrip1 = new System.Windows.Forms.MenuStrip();
             this.ファイルToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.menuLoadRacedata = new System.Windows.Forms.ToolStripMenuItem();
-            this.numInport = new System.Windows.Forms.ToolStripMenuItem();
-            this.numInportAdd = new System.Windows.Forms.ToolStripMenuItem();
+            this.menuImport = new System.Windows.Forms.ToolStripMenuItem();
+            this.menuImportAdd = new System.Windows.Forms.ToolStripMenuItem();
             this.pictureBox1 = new System.Windows.Forms.PictureBox();
             this.btnPlay = new System.Windows.Forms.Button();
             this.trackBar1 = new System.Windows.Forms.TrackBar();
@@ -89,8 +89,8 @@ namespace TimeLap
             // 
             this.ファイルToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.menuLoadRacedata,
-            this.numInport,
-            this.numInportAdd});
+            this.menuImport,
+            this.menuImportAdd});
             this.ファイルToolStripMenuItem.Name = "ファイルToolStripMenuItem";
             this.ファイルToolStripMenuItem.Size = new System.Drawing.Size(68, 22);
             this.ファイルToolStripMenuItem.Text = "ファイル";
@@ -102,19 +102,19 @@ namespace TimeLap
             this.menuLoadRacedata.Text = "レースデータ読み込み";
             this.menuLoadRacedata.Click += new System.EventHandler(this.menuLoadRacedata_Click);
             // 
-            // numInport
+            // menuImport
             // 
-            this.numInport.Name = "numInport";
-            this.numInport.Size = new System.Drawing.Size(196, 22);
-            this.numInport.Text = "インポート";
-            this.numInport.Click += new System.EventHandler(this.numInport_Click);
+            this.menuImport.Name = "menuImport";
+            this.menuImport.Size = new System.Drawing.Size(196, 22);
+            this.menuImport.Text = "インポート";
+            this.menuImport.Click += new System.EventHandler(this.menuImport_Click);
             // 
-            // numInportAdd
+            // menuImportAdd
             // 
-            this.numInportAdd.Name = "numInportAdd";
-            this.numInportAdd.Size = new System.Drawing.Size(196, 22);
-            this.numInportAdd.Text = "インポート（追加）";
-            this.numInportAdd.Click += new System.EventHandler(this.numInportAdd_Click);
+            this.menuImportAdd.Name = "menuImportAdd";
+            this.menuImportAdd.Size = new System.Drawing.Size(196, 22);
+            this.menuImportAdd.Text = "インポート（追加）";
+            this.menuImportAdd.Click += new System.EventHandler(this.menuImportAdd_Click);
             // 
             // pictureBox1
             // 
@@ -591,11 +591,11 @@ namespace TimeLap
         private System.Windows.Forms.NumericUpDown numLapViewTime;
         private System.Windows.Forms.TextBox txtTitle;
         private System.Windows.Forms.Label label11;
-        private System.Windows.Forms.ToolStripMenuItem numInport;
+        private System.Windows.Forms.ToolStripMenuItem menuImport;
         private System.Windows.Forms.Label label9;
         private System.Windows.Forms.NumericUpDown numAfterTime;
         private System.Windows.Forms.CheckBox chkViewMode;
-        private System.Windows.Forms.ToolStripMenuItem numInportAdd;
+        private System.Windows.Forms.ToolStripMenuItem menuImportAdd;
         private System.Windows.Forms.ListBox lstEntry;
     }
 }

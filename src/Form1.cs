@@ -133,7 +133,7 @@ namespace TimeLap
             }
         }
 
-        private void numInport_Click(object sender, EventArgs e)
+        private void menuImport_Click(object sender, EventArgs e)
         {
             try
             {
@@ -201,7 +201,7 @@ namespace TimeLap
 
         }
 
-        private void numInportAdd_Click(object sender, EventArgs e)
+        private void menuImportAdd_Click(object sender, EventArgs e)
         {
             try
             {
