@@ -56,15 +56,15 @@ namespace TimeLap
             this.picColorBack.BackColor = Properties.Settings.Default.COLOR_BACK;
             // Restoring these values raises their ValueChanged handlers. That is harmless here
             // because drawImage does nothing while raceTimeData is null.
-            this.numColorBack.Value = (decimal)Properties.Settings.Default.COLOR_BACK2;
+            this.numColorBack.Value = Properties.Settings.Default.COLOR_BACK2;
             this.picColorLapTime.BackColor = Properties.Settings.Default.COLOR_LAP;
             this.picColorBestTime.BackColor = Properties.Settings.Default.COLOR_BEST;
             this.numLapViewTime.Value =(decimal)Properties.Settings.Default.LAP_VIEW_TIME;
             this.numBestViewTime.Value = (decimal)Properties.Settings.Default.BEST_VIEW_TIME;
-            this.numWidth.Value = (decimal)Properties.Settings.Default.IMAGE_WIDTH;
-            this.numFps.Value=	(decimal)Properties.Settings.Default.IMAGE_FPS;
-            this.numAfterTime.Value=	(decimal)Properties.Settings.Default.RACE_ENDTIME;
-            this.chkViewMode.Checked=(bool)Properties.Settings.Default.VIEW_MODE;
+            this.numWidth.Value = Properties.Settings.Default.IMAGE_WIDTH;
+            this.numFps.Value=	Properties.Settings.Default.IMAGE_FPS;
+            this.numAfterTime.Value=	Properties.Settings.Default.RACE_ENDTIME;
+            this.chkViewMode.Checked=Properties.Settings.Default.VIEW_MODE;
         }
 
         private void menuLoadRacedata_Click(object sender, EventArgs e)
@@ -337,7 +337,7 @@ namespace TimeLap
                     raceTimeData.ColorFore2 = picColorFore2.BackColor;
                     raceTimeData.ColorBack = picColorBack.BackColor;
                     // The control holds a percentage, so 50 becomes 0.5.
-                    raceTimeData.ColorBackAlpha = (double)((double)numColorBack.Value / 100);
+                    raceTimeData.ColorBackAlpha = (double)numColorBack.Value / 100;
                     raceTimeData.ColorLap = picColorLapTime.BackColor;
                     raceTimeData.ColorBeat = picColorBestTime.BackColor;
                     raceTimeData.LapViewTime = (double)numLapViewTime.Value;
@@ -913,12 +913,12 @@ namespace TimeLap
         {
             // The colours were already saved when picked, so only the numeric values and the view
             // mode are stored here.
-            Properties.Settings.Default.COLOR_BACK2 = (int)(decimal)this.numColorBack.Value;
-            Properties.Settings.Default.LAP_VIEW_TIME = (double)(decimal)this.numLapViewTime.Value;
-            Properties.Settings.Default.BEST_VIEW_TIME = (double)(decimal)this.numBestViewTime.Value;
-            Properties.Settings.Default.IMAGE_WIDTH = (int)(decimal)this.numWidth.Value;
-            Properties.Settings.Default.IMAGE_FPS = (int)(decimal)this.numFps.Value;
-            Properties.Settings.Default.RACE_ENDTIME = (int)(decimal)this.numAfterTime.Value;
+            Properties.Settings.Default.COLOR_BACK2 = (int)this.numColorBack.Value;
+            Properties.Settings.Default.LAP_VIEW_TIME = (double)this.numLapViewTime.Value;
+            Properties.Settings.Default.BEST_VIEW_TIME = (double)this.numBestViewTime.Value;
+            Properties.Settings.Default.IMAGE_WIDTH = (int)this.numWidth.Value;
+            Properties.Settings.Default.IMAGE_FPS = (int)this.numFps.Value;
+            Properties.Settings.Default.RACE_ENDTIME = (int)this.numAfterTime.Value;
             Properties.Settings.Default.VIEW_MODE = this.chkViewMode.Checked;
 
             Properties.Settings.Default.Save();
