@@ -258,7 +258,7 @@ namespace TimeLap
             trackBar1.Minimum = 0;
             // The extra 15 steps let the preview run 1.5 s past the finish. For example, RaceTime
             // 60000 (600 s) gives Maximum 6000 + 15 = 6015.
-            trackBar1.Maximum = (int)(raceTimeData.RaceTime / 10L) + 15; ;
+            trackBar1.Maximum = (int)(raceTimeData.RaceTime / 10L) + 15;
             trackBar1.Value = 0;
             this.drawImage();
 
@@ -278,11 +278,7 @@ namespace TimeLap
             Dictionary<string, List<RaceLapData>> addEntryLaps = new Dictionary<string, List<RaceLapData>>();
             foreach (string key in entryLaps.Keys)
             {
-                List<RaceLapData> laps = entryLaps[key];
-                List<RaceLapData> cloneLaps = new List<RaceLapData>();
-                cloneLaps.AddRange(laps);
-
-                addEntryLaps.Add(key + appendstr, laps);
+                addEntryLaps.Add(key + appendstr, entryLaps[key]);
 
             }
 
@@ -303,7 +299,7 @@ namespace TimeLap
 
 
                 trackBar1.Minimum = 0;
-                trackBar1.Maximum = (int)(raceTimeData.RaceTime / 10L) + 15; ;
+                trackBar1.Maximum = (int)(raceTimeData.RaceTime / 10L) + 15;
                 trackBar1.Value = 0;
                 this.drawImage();
             }
@@ -689,9 +685,8 @@ namespace TimeLap
 
 
 
-                StreamWriter sw = p.StandardInput;
                 // Closing stdin ends the piped input, so FFmpeg finishes the file and exits.
-                sw.Close();
+                p.StandardInput.Close();
                 p.WaitForExit();
 
 
