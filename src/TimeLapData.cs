@@ -133,18 +133,18 @@ namespace TimeLap
 			}
 		}
 
-		public RaceTimeData ReTimeLap(RaceTimeData scrRaceTimeData)
+		public RaceTimeData ReTimeLap(RaceTimeData srcRaceTimeData)
 		{
 			try
 			{
-				List<EntryTimeData> entryTimeList = scrRaceTimeData.RaceLapDatas;
-				int maxlap = scrRaceTimeData.MaxLap;
+				List<EntryTimeData> entryTimeList = srcRaceTimeData.RaceLapDatas;
+				int maxlap = srcRaceTimeData.MaxLap;
 				entryTimeList.Sort(delegate (EntryTimeData a, EntryTimeData b) {
 					return a.Time.CompareTo(b.Time);
 				});
 				RaceTimeData raceTimeData = new RaceTimeData();
 				raceTimeData.MaxLap = maxlap;
-				raceTimeData.Entrys = scrRaceTimeData.Entrys;
+				raceTimeData.Entrys = srcRaceTimeData.Entrys;
 				// The race time is the largest cumulative time after sorting; an empty lap list
 				// makes the index throw.
 				raceTimeData.RaceTime = entryTimeList[entryTimeList.Count - 1].Time;
@@ -160,11 +160,11 @@ namespace TimeLap
 
 		}
 
-		public RaceTimeData AddTimeLap(RaceTimeData scrRaceTimeData, List<Tag2ARC.EntryData> entrys, Dictionary<string, List<Tag2ARC.RaceLapData>> entryTime)
+		public RaceTimeData AddTimeLap(RaceTimeData srcRaceTimeData, List<Tag2ARC.EntryData> entrys, Dictionary<string, List<Tag2ARC.RaceLapData>> entryTime)
 		{
 			try
 			{
-				List<EntryTimeData> entryTimeList = scrRaceTimeData.RaceLapDatas;
+				List<EntryTimeData> entryTimeList = srcRaceTimeData.RaceLapDatas;
 				int maxlap = 0;
 				foreach (KeyValuePair<string, List<Tag2ARC.RaceLapData>> entry in entryTime)
 				{
@@ -184,17 +184,17 @@ namespace TimeLap
 				}
 				// MaxLap is never lowered below the race's current value, so existing laps keep
 				// their slots.
-				if (maxlap < scrRaceTimeData.MaxLap)
+				if (maxlap < srcRaceTimeData.MaxLap)
 				{
-					maxlap = scrRaceTimeData.MaxLap;
+					maxlap = srcRaceTimeData.MaxLap;
 				}
-				scrRaceTimeData.Entrys.AddRange(entrys);
+				srcRaceTimeData.Entrys.AddRange(entrys);
 				entryTimeList.Sort(delegate (EntryTimeData a, EntryTimeData b) {
 					return a.Time.CompareTo(b.Time);
 				});
 				RaceTimeData raceTimeData = new RaceTimeData();
 				raceTimeData.MaxLap = maxlap;
-				raceTimeData.Entrys = scrRaceTimeData.Entrys;
+				raceTimeData.Entrys = srcRaceTimeData.Entrys;
 				raceTimeData.RaceTime = entryTimeList[entryTimeList.Count - 1].Time;
 				raceTimeData.RaceLapDatas = entryTimeList;
 				UpdateTimeLap(raceTimeData);
