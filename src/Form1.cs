@@ -20,13 +20,13 @@ using Tag2ARC.RaceResult;
 
 namespace TimeLap
 {
+    /// <summary>
+    /// Main window. It previews the lap overlay for one point in race time chosen on trackBar1,
+    /// plays it back with timer1, and exports it frame by frame through FFmpeg. Colours are
+    /// saved when picked; the numeric settings are saved when the form closes.
+    /// </summary>
     public partial class Form1 : Form
     {
-        /// <summary>
-        /// Main window. It previews the lap overlay for one point in race time chosen on trackBar1,
-        /// plays it back with timer1, and exports it frame by frame through FFmpeg. Colours are
-        /// saved when picked; the numeric settings are saved when the form closes.
-        /// </summary>
         private log4net.ILog log = LogManager.GetLogger(typeof(Form1));
 
         private RaceDataProp raceDataProp = null;
